@@ -33,12 +33,12 @@ namespace ContinueWhenAny
                 // Each task copies the shared list into its own list before sorting, so the three
                 // sorts never write to the same list while running concurrently.
                 List<int> innerList = (List<int>)state;
-                List<int> fooList = new List<int>();
+                List<int> listCopy = new List<int>();
                 for (int i = 0; i < innerList.Count; ++i)
                 {
-                    fooList.Add(innerList[i]);
+                    listCopy.Add(innerList[i]);
                 }
-                List<int> bubbleList = SortingAlgorithms.BubbleSort(fooList);
+                List<int> bubbleList = SortingAlgorithms.BubbleSort(listCopy);
                 s.Stop();
                 return new SortingTaskResult(s.ElapsedMilliseconds, bubbleList, "Bubble Sort");
             }, duplicateList);
@@ -47,12 +47,12 @@ namespace ContinueWhenAny
                 Stopwatch s = new Stopwatch();
                 s.Start();
                 List<int> innerList = (List<int>)state;
-                List<int> fooList = new List<int>();
+                List<int> listCopy = new List<int>();
                 for (int i = 0; i < innerList.Count; ++i)
                 {
-                    fooList.Add(innerList[i]);
+                    listCopy.Add(innerList[i]);
                 }
-                List<int> selectionList = SortingAlgorithms.SelectionSort(fooList);
+                List<int> selectionList = SortingAlgorithms.SelectionSort(listCopy);
                 s.Stop();
                 return new SortingTaskResult(s.ElapsedMilliseconds, selectionList, "Selection Sort");
             }, duplicateList);
@@ -61,14 +61,14 @@ namespace ContinueWhenAny
                 Stopwatch s = new Stopwatch();
                 s.Start();
                 List<int> innerList = (List<int>)state;
-                List<int> fooList = new List<int>();
+                List<int> listCopy = new List<int>();
                 for (int i = 0; i < innerList.Count; ++i)
                 {
-                    fooList.Add(innerList[i]);
+                    listCopy.Add(innerList[i]);
                 }
-                List<int> countingSort = SortingAlgorithms.CountingSort(fooList);
+                List<int> countingList = SortingAlgorithms.CountingSort(listCopy);
                 s.Stop();
-                return new SortingTaskResult(s.ElapsedMilliseconds, countingSort, "Counting Sort");
+                return new SortingTaskResult(s.ElapsedMilliseconds, countingList, "Counting Sort");
             }, duplicateList);
             #endregion
 

@@ -34,10 +34,10 @@ namespace ContinueWhenAll
                 // Start, so its time is counted too.
                 for (int i = 0; i < list.Count; i++) { tolist.Add(list[i]); }
 
-                List<int> list2 = SortingAlgorithms.BubbleSort(tolist);
+                List<int> sortedList = SortingAlgorithms.BubbleSort(tolist);
                 watch.Stop();
 
-                return new SortingTaskResult(watch.ElapsedMilliseconds, list2, "Bubble Sort");
+                return new SortingTaskResult(watch.ElapsedMilliseconds, sortedList, "Bubble Sort");
             }, numberList);
 
             runningTasks[1] = Task.Factory.StartNew(state =>
@@ -48,10 +48,10 @@ namespace ContinueWhenAll
                 List<int> tolist = new List<int>();
                 for (int i = 0; i < list.Count; i++) { tolist.Add(list[i]); }
 
-                List<int> list2 = SortingAlgorithms.SelectionSort(tolist);
+                List<int> sortedList = SortingAlgorithms.SelectionSort(tolist);
                 watch.Stop();
 
-                return new SortingTaskResult(watch.ElapsedMilliseconds, list2, "Selection Sort");
+                return new SortingTaskResult(watch.ElapsedMilliseconds, sortedList, "Selection Sort");
             }, numberList);
 
             runningTasks[2] = Task.Factory.StartNew(state =>
@@ -61,10 +61,10 @@ namespace ContinueWhenAll
                 List<int> list = (List<int>)state;
                 List<int> tolist = new List<int>();
                 for (int i = 0; i < list.Count; i++) { tolist.Add(list[i]); }
-                List<int> list2 = SortingAlgorithms.CountingSort(tolist);
+                List<int> sortedList = SortingAlgorithms.CountingSort(tolist);
                 watch.Stop();
 
-                return new SortingTaskResult(watch.ElapsedMilliseconds, list2, "Counting Sort");
+                return new SortingTaskResult(watch.ElapsedMilliseconds, sortedList, "Counting Sort");
             }, numberList);
 
 
