@@ -43,7 +43,7 @@ namespace WPFDispatcherSynchonizationContext
 
             // FromCurrentSynchronizationContext is captured here on the UI thread, so the
             // continuation runs on the dispatcher and may set lstBox.ItemsSource.
-            Task t = tskLongComputing.
+            tskLongComputing.
                 ContinueWith(ant =>
                     {
                         lstBox.ItemsSource = ant.Result;
